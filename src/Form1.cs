@@ -381,10 +381,10 @@ namespace SubstitutionCipherDecryption
             foreach (char c_ in cArray)
             {
                 c = c_;
-                // Anything that is not a letter becomes a space, keeping deciphered text the same
-                // length as the cipher text.
+                // Anything that is not a letter passes through unchanged, keeping deciphered text
+                // the same length as the cipher text.
                 if (c < 'A' || c > 'Z')
-                    decipheredText += " ";
+                    decipheredText += c;
                 else
                     decipheredText += substitutionArray[c - 'A'];
             }
@@ -393,6 +393,33 @@ namespace SubstitutionCipherDecryption
         private void FreqAcrossSpaceCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             FreqComboboxChanged(FreqComboBox, new EventArgs());
+        }
+        private void FreqComboboxChanged(object sender, EventArgs e)
+        {
+            // Read from the shown text: Mono's editable ComboBox drops SelectedIndex after the
+            // list was walked with the arrow keys and the focus moves on.
+            int gramSize = FreqComboBox.FindStringExact(FreqComboBox.Text) + 1;
+            FreqTextBox.Clear();
+            DataTable FreqTable = calculateLetterFrequencies(CipherTextBox.Text, gramSize);
+            if (FreqTable == null)
+                return;
+            // English grams of the same rank; 4 letters has no reference table.
+            DataTable[] EnglishFreqTables = new DataTable[] { MonoLetterFreqTable, BiLetterFreqTable, TriLetterFreqTable };
+            DataRow[] EnglishFreqRows = gramSize <= 3 ? EnglishFreqTables[gramSize - 1].Select("", "FREQ DESC") : new DataRow[0];
+            DataRow[] FreqRows = FreqTable.Select("", "FREQ DESC");
+            string[] arr = new string[FreqRows.Length];
+            for (int i = 0; i < FreqRows.Length; ++i)
+            {
+                arr[i] = FreqRows[i]["gram"] + "\t" + ((double)FreqRows[i]["FREQ"]).ToString("0.00") + "%";
+                if (i < EnglishFreqRows.Length)
+                {
+                    arr[i] += "\t" + EnglishFreqRows[i]["gram"];
+                    // The bi- and trigram tables hold a placeholder FREQ, so only letters show one.
+                    if (gramSize == 1)
+                        arr[i] += "\t" + ((double)EnglishFreqRows[i]["FREQ"]).ToString("0.00") + "%";
+                }
+            }
+            FreqTextBox.Lines = arr;
         }
 
         private void LetterTextboxChanged(object sender, EventArgs e)
@@ -578,8 +605,9 @@ namespace SubstitutionCipherDecryption
             return FreqTable;
         }
         /// <summary>
-        /// Returns the p-th ordering of 0..length-1 by using p modulo the remaining count at each
-        /// step; p = 0 gives the identity order.
+        /// Returns the p-th ordering of 0..length-1, reading p as a mixed-radix number: p modulo
+        /// the remaining count picks each step, then p is divided by it; p = 0 gives the identity
+        /// order.
         /// </summary>
         private int[] permutation(int p, int length)
         {
@@ -594,6 +622,7 @@ namespace SubstitutionCipherDecryption
             for (int j1 = length; j1 > 0; --j1)
             {
                 int m = p % j1;
+                p /= j1;
                 int n = 0;
                 int w = 0;
                 // Finds the (m+1)-th index not yet taken; n counts taken indices skipped on the
