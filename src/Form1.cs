@@ -72,7 +72,8 @@ namespace SubstitutionCipherDecryption
                     }
 
                     // Assign j to c.
-                    substitutionArray[j] = ci.ToString().ToLower().ToCharArray()[0];
+                    if (!LetterIsUsed(ci))
+                        substitutionArray[j] = ci.ToString().ToLower().ToCharArray()[0];
 					
                     // Move to next letter
                     ++m1; ++j1;
