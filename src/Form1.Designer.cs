@@ -168,7 +168,7 @@ namespace SubstitutionCipherDecryption
                 this.LetterLabels[i].Location = new System.Drawing.Point(left, top);
                 this.LetterLabels[i].Name = "label"+ i;
                 this.LetterLabels[i].Size = new System.Drawing.Size(20, 13);
-                char c = (char)(65 + i % 26);
+                char c = (char)('A' + i % 26);
                 this.LetterLabels[i].Text = c.ToString() + "=";
                 this.LetterLabels[i].TabIndex = 81+ i;
             }

@@ -50,8 +50,8 @@ namespace SubstitutionCipherDecryption
                 {
                     DataRow c = MonoLetterCipherFreqRows[j1];
                     // Gram strings come from calculateLetterFrequencies, which always builds them
-                    // from uppercase A-Z, so subtracting 65 gives 0 for A through 25 for Z.
-                    int j = (int)c["gram"].ToString().ToCharArray()[0] - 65; // Cipher character (0-A to 25-Z)
+                    // from uppercase A-Z, so subtracting 'A' gives 0 for A through 25 for Z.
+                    int j = (int)c["gram"].ToString().ToCharArray()[0] - 'A'; // Cipher character (0-A to 25-Z)
                     int p = per[m1]; // Index for percentages in table
                     
                     // Check if assignment should be locked
@@ -151,7 +151,7 @@ namespace SubstitutionCipherDecryption
 			while (j1 < MonoLetterCipherFreqRows.Length && m1 < maxPermutationSize)
 			{
 				DataRow c = MonoLetterCipherFreqRows[j1];
-				int j = (int)c["gram"].ToString().ToCharArray()[0] - 65; // Cipher character (0-A to 25-Z)
+				int j = (int)c["gram"].ToString().ToCharArray()[0] - 'A'; // Cipher character (0-A to 25-Z)
 				int p = p2[m1]; // Index for percentages in table
 				
 				// Check if assignment should be locked
@@ -585,7 +585,7 @@ namespace SubstitutionCipherDecryption
                 {
                     // Rebuilds the gram from the index: 201 gives 201/26 = 7, H, then remainder
                     // 19, T, producing "TH".
-                    newGram = ((char)((z/((int)Math.Pow(26,j2)))+65)).ToString() + newGram;
+                    newGram = ((char)((z/((int)Math.Pow(26,j2)))+'A')).ToString() + newGram;
                     z-=z/((int)Math.Pow(26, j2)) * ((int)Math.Pow(26, j2));
                 }
                 dr[0] = newGram;
