@@ -51,7 +51,7 @@ namespace SubstitutionCipherDecryption
                     DataRow c = MonoLetterCipherFreqRows[j1];
                     // Gram strings come from calculateLetterFrequencies, which always builds them
                     // from uppercase A-Z, so subtracting 'A' gives 0 for A through 25 for Z.
-                    int j = (int)c["gram"].ToString().ToCharArray()[0] - 'A'; // Cipher character (0-A to 25-Z)
+                    int j = c["gram"].ToString().ToCharArray()[0] - 'A'; // Cipher character (0-A to 25-Z)
                     int p = per[m1]; // Index for percentages in table
                     
                     // Check if assignment should be locked
@@ -151,7 +151,7 @@ namespace SubstitutionCipherDecryption
 			while (j1 < MonoLetterCipherFreqRows.Length && m1 < maxPermutationSize)
 			{
 				DataRow c = MonoLetterCipherFreqRows[j1];
-				int j = (int)c["gram"].ToString().ToCharArray()[0] - 'A'; // Cipher character (0-A to 25-Z)
+				int j = c["gram"].ToString().ToCharArray()[0] - 'A'; // Cipher character (0-A to 25-Z)
 				int p = p2[m1]; // Index for percentages in table
 				
 				// Check if assignment should be locked
@@ -308,14 +308,14 @@ namespace SubstitutionCipherDecryption
             {
                 DataRow dr2 = BiLetterFreqTable.NewRow();
                 dr2["gram"] = s;
-                dr2["FREQ"] = (double)1;
+                dr2["FREQ"] = 1.0;
                 BiLetterFreqTable.Rows.Add(dr2);
             }
             foreach (string s in Trigrams)
             {
                 DataRow dr2 = TriLetterFreqTable.NewRow();
                 dr2["gram"] = s;
-                dr2["FREQ"] = (double)1;
+                dr2["FREQ"] = 1.0;
                 TriLetterFreqTable.Rows.Add(dr2);
             }
             updateLetterComboboxes();
@@ -436,7 +436,7 @@ namespace SubstitutionCipherDecryption
                 letterAssigned[oldChar - 'a'] = false;
             if (newChar.Length != 0 && newChar[0] >= 'a' && newChar[0] <= 'z') // Valid character
             {
-                int index = (int)(newChar[0] - 'a');
+                int index = newChar[0] - 'a';
                 if (letterAssigned[index] == false)
                 {
                     substitutionArray[i] = (newChar[0]);
@@ -521,7 +521,7 @@ namespace SubstitutionCipherDecryption
             
             char[] rollingGram = new char[gramSize];
             for (int j = 0; j < gramSize; ++j)
-                rollingGram[j] = (char)('a');
+                rollingGram[j] = 'a';
 
             String s = "";
             int k = 0;
@@ -538,7 +538,7 @@ namespace SubstitutionCipherDecryption
                     rollingGram[j] = rollingGram[j - 1];
                 // Newest character sits at index 0, so reading from the end back to 0 gives text
                 // order.
-                rollingGram[0] = (char)(c);
+                rollingGram[0] = c;
 
                 // Counts only once the window is full; for triples the first count happens on the
                 // third character.
