@@ -84,9 +84,8 @@ namespace SubstitutionCipherDecryption
                 stringScore = 0;
 
                 // Bigram scoring
-                int kb = 0;
                 // 20 most frequent biletters using this permutation
-                for (kb = 0; kb < Math.Min(BiLetterCipherFreqRows.Length, 20); ++kb)
+                for (int kb = 0; kb < Math.Min(BiLetterCipherFreqRows.Length, 20); ++kb)
                 {
                     // Substitute using this permutation
                     DataRow c = BiLetterCipherFreqRows[kb];
@@ -107,9 +106,8 @@ namespace SubstitutionCipherDecryption
                 }
 
                 // Trigram scoring
-                kb = 0;
                 // 20 most frequent triletters using this permutation
-                for (kb = 0; kb < Math.Min(TriLetterCipherFreqRows.Length, 20); ++kb)
+                for (int kb = 0; kb < Math.Min(TriLetterCipherFreqRows.Length, 20); ++kb)
                 {
                     // Substitute using this permutation
                     DataRow c = TriLetterCipherFreqRows[kb];
@@ -377,11 +375,9 @@ namespace SubstitutionCipherDecryption
         private string substituteLetters(string text)
         {
             string decipheredText = "";
-            char c;
             char[] cArray = text.ToUpper().ToCharArray();
-            foreach (char c_ in cArray)
+            foreach (char c in cArray)
             {
-                c = c_;
                 // Anything that is not a letter passes through unchanged, keeping deciphered text
                 // the same length as the cipher text.
                 if (c < 'A' || c > 'Z')
@@ -525,11 +521,9 @@ namespace SubstitutionCipherDecryption
 
             String s = "";
             int k = 0;
-            char c = '\0';
             char[] chars = text.ToCharArray();
-            foreach (char c_ in chars)
+            foreach (char c in chars)
             {
-                c = c_;
                 // When checked, non-letters are dropped before grams are formed, so a gram can
                 // span a space; otherwise they enter the window and the gram is rejected below.
                 if (FreqAcrossSpaceCheckBox.Checked && !(c >= 'A' && c <= 'z' && (c <= 'Z' || c >= 'a'))) // Not A-Z or a-z
