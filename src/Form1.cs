@@ -448,8 +448,7 @@ namespace SubstitutionCipherDecryption
                         {
                             // Only another cipher letter holding this plain letter is cleared; the
                             // current one keeps it.
-                            if (j == i);
-                            else if (substitutionArray[j] == newChar[0])
+                            if (j != i && substitutionArray[j] == newChar[0])
                             {
                                 substitutionArray[j] = ('_');
                                 // Clearing that textbox fires this handler again for that index,
